@@ -24,6 +24,7 @@ public class IntegerMoreGames : MonoBehaviour {
 				using(AndroidJavaObject attach = call.GetStatic<AndroidJavaObject>("mContext"))
 					attach.Call("setupViewStatic");
 			}
+			IsMoreGamesShowing = true;
 	}
 	
 	//Call this method from unity to launch browser inside Java
@@ -33,6 +34,7 @@ public class IntegerMoreGames : MonoBehaviour {
 		{
 			call.CallStatic("showWebView",MoreGamesURL,AdIDs.GamePackageName); 
 		}
+		IsMoreGamesShowing = true;
 	}
 	
     void OnGUI()

@@ -38,4 +38,20 @@ public class SceneTests : IDisposable {
 		Assert.Equal("", Run("0 0", "0 3"));
 		Assert.DoesNotContain("OpenURL", Run("Escape", "-7.25 0"));
 	}
+
+	[Fact]
+	public void MoreGamesBackKeyAndJavaSide() {
+		Assert.Contains("showWebView(https://example.com/exit, com.example.cargame)", Run("Escape"));
+		Assert.Contains("hideWebView", Run("Escape"));
+		Assert.Contains("showWebView(https://example.com/moregames", Run("AndroidCallStatic"));
+		Assert.Contains("hideWebView", Run("Escape"));
+		Assert.Contains("mContext.setupViewStatic()", Run("AndroidCallNonStatic"));
+		Assert.Contains("hideWebView", Run("Escape"));
+		Run("Escape", "AndroidCallStatic", "unityhideWebView");
+		Assert.False(ads.IsMoreGamesShowing || ads.IsExitShowing);
+		Assert.Contains("hidden\nG+ button shown", Run("unityhideGplus x"));
+		Assert.Contains("showPromo(Car Game, , PromoCallBack, New levels)", Run("ShowPromoPopup New levels"));
+		IntegerMoreGames.Share();
+		Assert.Contains("nativeshare(" + AdIDs.GameUrl + ", Car Game\nRace your car)", output.ToString());
+	}
 }
