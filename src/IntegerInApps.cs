@@ -17,7 +17,8 @@ public class IntegerInApps : MonoBehaviour {
     }
 	
 	void Start () {
-		
+		GoogleBilling.init(key);
+		GoogleBilling.purchaseSucceededEvent += purchaseSucessEvent;
 	}
 	
 	public void purchaseSucessEvent (GooglePurchase purchase) {

@@ -29,6 +29,31 @@ public class SceneTests : IDisposable {
 		return output.ToString();
 	}
 
+	void Buy(int sku) {
+		GoogleBilling.ReportPurchase(inApps.allSkus[sku]);
+	}
+
+	[Fact]
+	public void PurchasesGrantTheirGoods() {
+		int[] gold = { 20, 40, 60, 80, 150 };
+		for(int i=0;i<5;i++){
+			int before = StaticVariables.totalGameGold;
+			Buy(i+1);
+			Assert.Equal(before+gold[i], PlayerPrefs.GetInt("TotalGold"));
+		}
+		GarageUIController garage = GarageUIController._garageUi;
+		StoreUIController store = GameObject.FindObjectOfType<StoreUIController>();
+		Buy(6);
+		Assert.False(garage.CarLocks[4].activeSelf || store.AllCarsButton.activeSelf);
+		Buy(7);
+		Assert.False(garage.LevelsLock.activeSelf || store.AllLevelsButton.activeSelf);
+		Buy(0);
+		Assert.Equal("", Run("-7.25 0"));
+		Dispose();
+		Start();
+		Assert.False(ads.PopupAd.gameObject.activeSelf);
+	}
+
 	[Fact]
 	public void PopupIconsOpenTheirPages() {
 		Assert.Contains("example.com/left", Run("-7.25 0"));
