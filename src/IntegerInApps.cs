@@ -48,14 +48,14 @@ public class IntegerInApps : MonoBehaviour {
 			if(GarageUIController._garageUi!=null){
 				GarageUIController._garageUi.CheckUnlocks();
 			}
-			GameObject.FindGameObjectWithTag("Store").gameObject.SendMessage("After");
+			GameObject.FindGameObjectWithTag("Store").SendMessage("After");
 		}else if(purchase.productId==allSkus[7]){
 			PlayerPrefs.SetString("UnlockedAllLevels","true");
 			StaticVariables.unlockedAllLevels=PlayerPrefs.GetString("UnlockedAllLevels");
 			if(GarageUIController._garageUi!=null){
 				GarageUIController._garageUi.CheckUnlocks();
 			}
-			GameObject.FindGameObjectWithTag("Store").gameObject.SendMessage("After");
+			GameObject.FindGameObjectWithTag("Store").SendMessage("After");
 		}
 	}
 }
